@@ -8,7 +8,7 @@ namespace RALDELIN
 	{
 		private static bool canSwipe, swiped;
 
-		private static Vector2 startDirection, endDirection;	// Touch positions at the start and end of the swipe.
+		private static Vector2 startPosition, endPosition;	// Touch positions at the start and end of the swipe.
 
 		public static Direction SwipeDirection (ref int leftSwipesCount, ref int rightSwipesCount, ref string testString)	// Pass in references to the leftwards and rightwards swipe counts
 		{
@@ -26,23 +26,23 @@ namespace RALDELIN
 				case TouchPhase.Began:	// The finger has touched the screen
 					canSwipe = true;
 					swiped = false;
-					startDirection = touch.position;
+					startPosition = touch.position;
 					break;
 				case TouchPhase.Ended:	// The finger has left the screen
 					// A touch that never reported Moved ends with swiped false and yields None.
 					if (canSwipe && swiped)	// Only a touch that has moved counts as a swipe
 					{
-						endDirection = touch.position;
+						endPosition = touch.position;
 
 						// =========== DETERMINE The Type of SWIPE ======================= 
 
-						if (Gesture_Tools.AbsDifference (startDirection.x, endDirection.x) >= Gesture_Tools.AbsDifference (startDirection.y, endDirection.y)) // Horizontal swipe
+						if (Gesture_Tools.AbsDifference (startPosition.x, endPosition.x) >= Gesture_Tools.AbsDifference (startPosition.y, endPosition.y)) // Horizontal swipe
 						{
 							testString = "Right <-> Left";
 
 							// Equal x positions match neither branch; like a refused swipe, this
 							// falls through to the reset below and returns None.
-							if (startDirection.x > endDirection.x)
+							if (startPosition.x > endPosition.x)
 							{
 								testString = "Left";
 
@@ -57,7 +57,7 @@ namespace RALDELIN
 									return Direction.Left;
 								}
 							}
-							else if (startDirection.x < endDirection.x)
+							else if (startPosition.x < endPosition.x)
 							{
 								testString = "Right";
 
@@ -75,7 +75,7 @@ namespace RALDELIN
 						{
 							// Unity screen y grows upward, so a lower end position means a
 							// downward swipe.
-							if (startDirection.y > endDirection.y)
+							if (startPosition.y > endPosition.y)
 							{
 								return Direction.Down;
 							}
